@@ -10,7 +10,7 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 public class Play {
-	public StringWriter output = new StringWriter();
+	public StringWriter output;
 	public string prefs = Path.GetTempFileName();
 	public Runner runner;
 
@@ -33,7 +33,7 @@ public class Play {
 					init.Invoke(null, null);
 				}
 			}
-		Console.SetOut(output);
+		Console.SetOut(output = new StringWriter());
 		runner = new Runner(prefs);
 	}
 
@@ -48,4 +48,19 @@ public class Play {
 	public GameObject Find(string name) {
 		return Engine.objects.Find(g => g.name == name);
 	}
+
+	public Vector3 At(string name) {
+		return Find(name).transform.position;
+	}
+
+	public string SpriteOf(string name) {
+		Sprite sprite = Find(name).GetComponent<SpriteRenderer>().sprite;
+		return sprite == null ? "" : sprite.name;
+	}
+
+	public float AlphaOf(string name) {
+		return Find(name).GetComponent<SpriteRenderer>().color.a;
+	}
+
+	public string Prefs { get { return File.ReadAllText(prefs); } }
 }
