@@ -44,8 +44,8 @@ public class BlkMovement : MonoBehaviour {
 		
 		if (transform.position.x < camera.ViewportToWorldPoint(new Vector3(-0.5f,0f,0f)).x || 
 		    transform.position.x > camera.ViewportToWorldPoint(new Vector3(1.5f,0f,0f)).x || 
-		    transform.position.y < camera.ViewportToWorldPoint(new Vector3(-0.5f,0f,0f)).x || 
-		    transform.position.y > camera.ViewportToWorldPoint(new Vector3(1.5f,0f,0f)).x){
+		    transform.position.y < camera.ViewportToWorldPoint(new Vector3(0f,-0.5f,0f)).y || 
+		    transform.position.y > camera.ViewportToWorldPoint(new Vector3(0f,1.5f,0f)).y){
 			
 			Destroy (gameObject);
 			

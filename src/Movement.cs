@@ -134,7 +134,7 @@ public class Movement : MonoBehaviour {
 	{
 		// Deletes it when out of the view
 		
-			if ( transform.position.x < camera.ViewportToWorldPoint(new Vector3(-0.1f,0,0)).x || transform.position.x > camera.ViewportToWorldPoint(new Vector3(1.1f,0,0)).x || transform.position.y  < camera.ViewportToWorldPoint(new Vector3(-0.1f,0,0)).x  ||  transform.position.y > camera.ViewportToWorldPoint(new Vector3(1.1f,0,0)).x  ) 
+			if ( transform.position.x < camera.ViewportToWorldPoint(new Vector3(-0.1f,0,0)).x || transform.position.x > camera.ViewportToWorldPoint(new Vector3(1.1f,0,0)).x || transform.position.y  < camera.ViewportToWorldPoint(new Vector3(0,-0.1f,0)).y  ||  transform.position.y > camera.ViewportToWorldPoint(new Vector3(0,1.1f,0)).y  ) 
 			{
 			
 			

@@ -122,7 +122,7 @@ public class RedMovement : MonoBehaviour {
 	{
 		// Deletes it when out of the view
 		
-		if ( transform.position.x < camera.ViewportToWorldPoint(new Vector3(-0.1f,0,0)).x || transform.position.x > camera.ViewportToWorldPoint(new Vector3(1.1f,0,0)).x  || transform.position.y  < camera.ViewportToWorldPoint(new Vector3(-0.1f,0,0)).x  ||  transform.position.y > camera.ViewportToWorldPoint(new Vector3(1.1f,0,0)).x  )
+		if ( transform.position.x < camera.ViewportToWorldPoint(new Vector3(-0.1f,0,0)).x || transform.position.x > camera.ViewportToWorldPoint(new Vector3(1.1f,0,0)).x  || transform.position.y  < camera.ViewportToWorldPoint(new Vector3(0,-0.1f,0)).y  ||  transform.position.y > camera.ViewportToWorldPoint(new Vector3(0,1.1f,0)).y  )
 		{
 			
 			

@@ -43,6 +43,43 @@ public class Play {
 		return this;
 	}
 
+	// From the start into a round, with the spawner kept off so that only the test's disks come.
+	public static Play Round(string menu = "wait 5", params string[] keptPrefs) {
+		Play play = new Play(keptPrefs).Run(menu + ";tap 476 320");
+		for (int i = 0; i < 100 && Application.loadedLevel != 2; i++)
+			play.Run("wait 1");
+		play.Find("Spawner").SetActive(false);
+		return play;
+	}
+
+	public GameObject Spawn(string prefab, float x, float y) {
+		InitiatePrefabs spawner = Find("Spawner").GetComponent<InitiatePrefabs>();
+		GameObject original = prefab == "blue" ? spawner.blue_disk : prefab == "red" ? spawner.red_disk : spawner.black_disk;
+		return (GameObject)UnityEngine.Object.Instantiate(original, new Vector3(x, y, 0), Quaternion.identity);
+	}
+
+	// Puts a moving disk where it meets the other object one frame on, both keeping the last step.
+	public void Meet(GameObject disk, GameObject other) {
+		Vector3 from = disk.transform.position, otherFrom = other.transform.position;
+		Run("wait 1");
+		Vector3 otherAt = other.transform.position;
+		disk.transform.position = otherAt + (otherAt - otherFrom) - (disk.transform.position - from);
+		Run("wait 1");
+	}
+
+	// A disk from the program's own prefab, of the given scale, thrown onto the player.
+	public void Throw(string prefab, float scale = 0) {
+		GameObject disk = Spawn(prefab, -6, -4);
+		Run("wait 1");
+		if (scale > 0)
+			disk.transform.localScale = new Vector3(scale, scale, 1);
+		Meet(disk, Find("Player"));
+	}
+
+	public float Scale(string name) {
+		return Find(name).transform.localScale.x;
+	}
+
 	public string Text { get { return output.ToString(); } }
 
 	public GameObject Find(string name) {
