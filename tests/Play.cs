@@ -44,12 +44,35 @@ public class Play {
 	}
 
 	// From the start into a round, with the spawner kept off so that only the test's disks come.
-	public static Play Round(string menu = "wait 5", params string[] keptPrefs) {
-		Play play = new Play(keptPrefs).Run(menu + ";tap 476 320");
-		for (int i = 0; i < 100 && Application.loadedLevel != 2; i++)
-			play.Run("wait 1");
-		play.Find("Spawner").SetActive(false);
-		return play;
+	public static Play Round(string menu = "wait 5") {
+		return new Play().IntoRound(menu);
+	}
+
+	public Play IntoRound(string menu = "wait 5") {
+		Run(menu + ";tap 476 320");
+		Until(2);
+		Find("Spawner").SetActive(false);
+		return this;
+	}
+
+	public Play Until(int scene) {
+		for (int i = 0; i < 200 && Application.loadedLevel != scene; i++)
+			Run("wait 1");
+		return this;
+	}
+
+	// A black disk ends the round, and the game-over screen comes.
+	public Play ToGameOver() {
+		Throw("black");
+		return Until(3);
+	}
+
+	// The next Random.Range(0, 7) of the engine gives 1, an ad on Replay, or not.
+	public static void Seed(bool ad) {
+		int seed = 0;
+		while ((new System.Random(seed).Next(0, 7) == 1) != ad)
+			seed++;
+		UnityEngine.Random.seed = seed;
 	}
 
 	public GameObject Spawn(string prefab, float x, float y) {
