@@ -81,10 +81,13 @@ public class Play {
 		return (GameObject)UnityEngine.Object.Instantiate(original, new Vector3(x, y, 0), Quaternion.identity);
 	}
 
-	// Puts a moving disk where it meets the other object one frame on, both keeping the last step.
-	public void Meet(GameObject disk, GameObject other) {
+	// Sends a moving disk, one frame on, to where it meets the other object on the frame after;
+	// both keep that frame's step. A disk that has just come takes its first step in that frame.
+	public void Meet(GameObject disk, GameObject other, float scale = 0) {
 		Vector3 from = disk.transform.position, otherFrom = other.transform.position;
 		Run("wait 1");
+		if (scale > 0)
+			disk.transform.localScale = new Vector3(scale, scale, 1);
 		Vector3 otherAt = other.transform.position;
 		disk.transform.position = otherAt + (otherAt - otherFrom) - (disk.transform.position - from);
 		Run("wait 1");
@@ -92,11 +95,7 @@ public class Play {
 
 	// A disk from the program's own prefab, of the given scale, thrown onto the player.
 	public void Throw(string prefab, float scale = 0) {
-		GameObject disk = Spawn(prefab, -6, -4);
-		Run("wait 1");
-		if (scale > 0)
-			disk.transform.localScale = new Vector3(scale, scale, 1);
-		Meet(disk, Find("Player"));
+		Meet(Spawn(prefab, -6, -4), Find("Player"), scale);
 	}
 
 	public float Scale(string name) {

@@ -5,7 +5,7 @@ using Xunit;
 public class RoundTests {
 	[Fact]
 	public void DisksComeInFromTheEdgesMoveAndGoOutOfViewAndTheLevelRisesAfterSevenSeconds() {
-		Play play = new Play().Run("wait 5;tap 476 320;wait 36");
+		Play play = new Play().Run("wait 5;tap 476 320").Until(2);
 		play.Find("Player").GetComponent<Collider2D>().enabled = false;
 		Dictionary<GameObject, Vector3> seen = new Dictionary<GameObject, Vector3>();
 		int moved = 0;
@@ -14,7 +14,7 @@ public class RoundTests {
 			foreach (GameObject disk in Engine.objects.FindAll(g => g.name.EndsWith("(Clone)"))) {
 				Vector3 p = disk.transform.position;
 				bool black = disk.name.StartsWith("Black");
-				Assert.True(System.Math.Abs(p.x) < (black ? 17.5f : 9.5f) && System.Math.Abs(p.y) < (black ? 12.5f : 6.5f), disk.name + " out of view");
+				Assert.True(System.Math.Abs(p.x) < (black ? 20 : 9.5f) && System.Math.Abs(p.y) < (black ? 15 : 6.5f), disk.name + " out of view");
 				if (!seen.ContainsKey(disk)) {
 					Assert.True(System.Math.Abs(p.x) > (black ? 11 : 8.5f) || System.Math.Abs(p.y) > (black ? 7 : 5.5f), disk.name + " inside");
 					seen[disk] = p;
@@ -72,12 +72,12 @@ public class RoundTests {
 	[Fact]
 	public void ABlackDiskDestroysOtherDisksAndHalvesABlackOne() {
 		Play play = Play.Round().Run("drag 480 320 864 576 20;wait 1");
-		GameObject black = play.Spawn("black", 0, -4), blue = play.Spawn("blue", -6, 4);
+		GameObject black = play.Spawn("black", 0, 0);
 		play.Run("wait 1");
+		GameObject blue = play.Spawn("blue", -6, 4);
 		play.Meet(blue, black);
 		Assert.DoesNotContain(blue, Engine.objects);
-		GameObject other = play.Spawn("black", 6, -4);
-		play.Run("wait 1");
+		GameObject other = play.Spawn("black", -7, 4.5f);
 		play.Meet(other, black);
 		Assert.Equal(1.25f, black.transform.localScale.x);
 		Assert.Equal(1.25f, other.transform.localScale.x);

@@ -70,6 +70,11 @@ namespace UnityEngine {
 				foreach (MonoBehaviour b in Behaviours(g))
 					if (b.awoken && b.enabled)
 						Send(b, "OnDisable");
+			EndRoutines(g);
+		}
+
+		// A coroutine ends with its object, or when the object is deactivated.
+		internal static void EndRoutines(GameObject g) {
 			routines.RemoveAll(r => r.owner.gameObject == g);
 		}
 

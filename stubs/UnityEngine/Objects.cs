@@ -58,6 +58,8 @@ namespace UnityEngine {
 			if (value == active)
 				return;
 			active = value;
+			if (!value)
+				Engine.EndRoutines(this);
 			foreach (MonoBehaviour b in Engine.Behaviours(this))
 				if (b.awoken && b.enabled)
 					Engine.Send(b, value ? "OnEnable" : "OnDisable");
