@@ -119,7 +119,7 @@ namespace UnityEngine {
 							Send(b, "Start");
 						}
 			foreach (GameObject g in now)
-				if (g.active && objects.Contains(g))
+				if (g.active)
 					SendAll(g, "Update");
 			// A coroutine resumes after its wait, never in the frame that it yielded.
 			foreach (Routine r in routines.ToArray())
