@@ -185,10 +185,10 @@ public static class Scenes {
 		GameObject score = Obj("Score");
 		Sound(score);
 		Scorekeeper keeper = score.AddComponent<Scorekeeper>();
-		keeper.tenMinutesObj = Show(Obj("Ten Minutes", -2), Art("0")).gameObject;
-		keeper.MinutesObj = Show(Obj("Minutes", -1), Art("0")).gameObject;
-		keeper.ColonObj = Show(Obj("Colon"), Art("0")).gameObject;
-		keeper.tenSecondsObj = Show(Obj("Ten Seconds", 1), Art("0")).gameObject;
+		keeper.tenMinutesObj = Show(Obj("Ten Minutes", -2), null).gameObject;
+		keeper.MinutesObj = Show(Obj("Minutes", -1), null).gameObject;
+		keeper.ColonObj = Show(Obj("Colon"), null).gameObject;
+		keeper.tenSecondsObj = Show(Obj("Ten Seconds", 1), null).gameObject;
 		keeper.SecondsObj = Show(Obj("Seconds", 2), Art("0")).gameObject;
 		Numbers(keeper);
 		keeper.TaDa = Clip("tada", 1);

@@ -17,6 +17,8 @@ public class GameOverTests {
 		Assert.Matches("^scene 3 GameOver\nsound: tada\n", shown);
 		Assert.Equal(seconds, Regex.Matches(shown, "sound: click").Count);
 		Assert.Equal(seconds.ToString(), play.SpriteOf("Seconds"));
+		Assert.Equal("", play.SpriteOf("Ten Seconds"));
+		Assert.Equal("", play.SpriteOf("Colon"));
 		Assert.StartsWith("high score ", play.SpriteOf("Message"));
 		play.Run(menu + ";closead;wait 2");
 		Assert.Equal(seconds.ToString(), play.SpriteOf("HS first"));
