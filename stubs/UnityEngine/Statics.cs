@@ -13,7 +13,7 @@ namespace UnityEngine {
 		public static int height { get { return 640; } }
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Ended }
 
 	public struct Touch {
 		public Vector2 position;
