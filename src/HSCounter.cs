@@ -26,7 +26,7 @@ public class HSCounter : MonoBehaviour {
 		if(highscore != 0){first.sprite = numbers [seconds %10];
 		}if(seconds >= 10 || minutes > 0) {second.sprite = numbers [seconds / 10];}
 		// numbers[10] is the colon sprite.
-		if(minutes != 0 && minutes <= 10) { third.sprite = numbers[10]; fourth.sprite = numbers [minutes];}
+		if(minutes != 0 && minutes < 10) { third.sprite = numbers[10]; fourth.sprite = numbers [minutes];}
 		visibles = new SpriteRenderer[]{first, second, third, fourth};
 	}
 	

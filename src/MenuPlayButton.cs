@@ -52,7 +52,7 @@ public class MenuPlayButton : MonoBehaviour {
 			{
 				PlayButtonPushed = true;
 				shrinking = true;
-				if (SFXToggle.toggleSFX)
+				if (SFXToggle.toggleSFX && Input.GetTouch(0).phase == TouchPhase.Began)
 					audio.Play ();
 			}
 			

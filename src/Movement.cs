@@ -31,7 +31,7 @@ public class Movement : MonoBehaviour {
 		{
 			
 			
-			// Levels other than 1 to 3 leave both speeds at 0, so the disk gets no initial push.
+			// Level 4, where the level stops rising, keeps the speeds of level 3.
 			switch(Level.currentLevel)
 		{
 			case 1 :
@@ -43,6 +43,7 @@ public class Movement : MonoBehaviour {
 				maxSpeed = 1000;
 				break;
 			case 3 :
+			case 4 :
 				minSpeed = 400;
 				maxSpeed = 1200;
 				break;
@@ -94,6 +95,7 @@ public class Movement : MonoBehaviour {
 				maxSpeed = 500;
 				break;
 			case 3 :
+			case 4 :
 				minSpeed = 200;
 				maxSpeed = 600;
 				break;

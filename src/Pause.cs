@@ -16,9 +16,9 @@ public class Pause : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if(Input.touches.Length>0)
+		if(Input.touches.Length>0 && pausedText.activeSelf)
 		{
-			// Runs on every frame with a touch, even when not paused.
+			// Only a touch while the paused text shows resumes, so a round that is over stays frozen.
 			resume ();
 		}
 	}

@@ -43,6 +43,7 @@ public class RedMovement : MonoBehaviour {
 					maxSpeed = 1000;
 					break;
 				case 3 :
+				case 4 :
 					minSpeed = 400;
 					maxSpeed = 1200;
 					break;
@@ -81,6 +82,7 @@ public class RedMovement : MonoBehaviour {
 					maxSpeed = 500;
 					break;
 				case 3 :
+				case 4 :
 					minSpeed = 200;
 					maxSpeed = 600;
 					break;

@@ -41,7 +41,8 @@ public class TutorialTextAlign : MonoBehaviour
 	void Update()
 	{
 		currentTouchList = Input.touches.Length;
-		if (currentTouchList > 0)
+		// Steps 8 and 9 come from outside, so their texts show with no finger down too.
+		if (currentTouchList > 0 || TutLevel == 8 || TutLevel == 9)
 		{
 			// Each tap check needs TouchPhase.Began so a held finger moves only one step, and each
 			// returns so one frame advances at most once.

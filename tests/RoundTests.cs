@@ -42,6 +42,7 @@ public class RoundTests {
 		Assert.Matches("(?s)sound: blue up.*sound: red down", play.Text);
 		play.Throw("black");
 		Assert.True(PlayerInteraction.GameisOver);
+		play.Run("drag 100 100 200 100 5");
 		Assert.Equal(0, Time.timeScale);
 		Assert.False(PlayerInteraction.stopwatch.IsRunning);
 		Assert.Matches("(?s)sound: black down\nsound: game over", play.Text);
@@ -58,6 +59,15 @@ public class RoundTests {
 		Assert.Equal(.27f, play.Scale("Player"), 3);
 		play.Throw("red", .2f);
 		Assert.Equal(.15f, play.Scale("Player"), 3);
+	}
+
+	[Fact]
+	public void AtLevelFourADiskStillGetsItsPush() {
+		Play play = Play.Round().Run("wait 1");
+		Level.currentLevel = 4;
+		GameObject blue = play.Spawn("blue", -8, 0);
+		play.Run("wait 10");
+		Assert.True(blue.transform.position.x > -8);
 	}
 
 	[Fact]

@@ -15,7 +15,7 @@ public class TutorialTests {
 		play.Run("drag 150 320 900 383 30");
 		Assert.Equal(.21f, play.Scale("Player"), 3);
 		Assert.Equal("tutorial 5", play.SpriteOf("Tutorial Text"));
-		play.Run(next + ";" + next + ";wait 60;tap 300 600");
+		play.Run(next + ";" + next + ";wait 60");
 		Assert.Equal("tutorial 9", play.SpriteOf("Tutorial Text"));
 		play.Run(next + ";" + next);
 		Assert.Equal("tutorial 11", play.SpriteOf("Tutorial Text"));
@@ -33,7 +33,7 @@ public class TutorialTests {
 		Play play = new Play().Run("wait 5;tap 70 269;wait 100;drag 480 320 700 320 10;wait 1");
 		play.Find("Player").transform.localScale = new Vector3(scale, scale, 1);
 		TutorialTextAlign.TutLevel = 7;
-		play.Run("wait 40;tap 300 600");
+		play.Run("wait 40");
 		Assert.Equal("tutorial 8", play.SpriteOf("Tutorial Text"));
 		Assert.Equal(after, play.Scale("Player"), 3);
 		Assert.False(PlayerInteraction.GameisOver);
