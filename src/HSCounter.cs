@@ -55,24 +55,24 @@ public class HSCounter : MonoBehaviour {
 		// Only first's alpha gates the fade. Each call adds 0.05 to every digit, so a full fade
 		// takes about 20 frames.
 		if (first.color.a < 1) {
-			foreach(SpriteRenderer color in visibles){
+			foreach(SpriteRenderer digit in visibles){
 				Debug.Log ("Fading in...");
 				tempColor = Color.white;
-				tempColor = color.color;
+				tempColor = digit.color;
 				tempColor.a += .05f;
-				color.color = tempColor;
+				digit.color = tempColor;
 				Debug.Log ("Done fading in!");
 			}
 		}
 	}
 	void FadeOut(){
 		if (first.color.a > 0) {
-			foreach(SpriteRenderer color in visibles){
+			foreach(SpriteRenderer digit in visibles){
 				Debug.Log ("Fading out...");
 				tempColor = Color.white;
-				tempColor = color.color;
+				tempColor = digit.color;
 				tempColor.a -= .05f;
-				color.color = tempColor;
+				digit.color = tempColor;
 				Debug.Log ("Done fading out!");
 			}
 		}
