@@ -25,8 +25,7 @@ public class HSCounter : MonoBehaviour {
 		// With a score of 0 the first digit keeps whatever sprite it already had.
 		if(highscore != 0){first.sprite = numbers [seconds %10];
 		}if(seconds >= 10 || minutes > 0) {second.sprite = numbers [seconds / 10];}
-		// numbers[10] is the colon sprite.
-		if(minutes != 0 && minutes < 10) { third.sprite = numbers[10]; fourth.sprite = numbers [minutes];}
+		if(minutes != 0 && minutes < 10) { third.sprite = colon; fourth.sprite = numbers [minutes];}
 		visibles = new SpriteRenderer[]{first, second, third, fourth};
 	}
 	
