@@ -56,7 +56,6 @@ public class HSCounter : MonoBehaviour {
 		if (first.color.a < 1) {
 			foreach(SpriteRenderer digit in visibles){
 				Debug.Log ("Fading in...");
-				tempColor = Color.white;
 				tempColor = digit.color;
 				tempColor.a += .05f;
 				digit.color = tempColor;
@@ -68,7 +67,6 @@ public class HSCounter : MonoBehaviour {
 		if (first.color.a > 0) {
 			foreach(SpriteRenderer digit in visibles){
 				Debug.Log ("Fading out...");
-				tempColor = Color.white;
 				tempColor = digit.color;
 				tempColor.a -= .05f;
 				digit.color = tempColor;

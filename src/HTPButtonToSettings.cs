@@ -117,7 +117,6 @@ public class HTPButtonToSettings : MonoBehaviour {
 	void fadeout(){
 		
 			Debug.Log ("Fading out...");
-			tempColor = Color.white;
 			tempColor =logo.color;
 			tempColor.a -= .05f;
 			logo.color = tempColor;
