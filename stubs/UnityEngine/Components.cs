@@ -123,7 +123,7 @@ namespace UnityEngine {
 			velocity.x += force.x * Time.deltaTime;
 			velocity.y += force.y * Time.deltaTime;
 			force = new Vector2();
-			transform.position += (Vector3)(velocity * Time.deltaTime);
+			transform.position += velocity * Time.deltaTime;
 		}
 	}
 
